@@ -1,0 +1,46 @@
+// Stand-in for the Unity player: loads the quiz scene and clicks the typed answer.
+using System;
+using System.Reflection;
+using TMPro;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class Player
+{
+    public static QuizzManager LoadQuizScene()
+    {
+        QuizzManager quizzManager = new QuizzManager
+        {
+            questionText = new TextMeshProUGUI(),
+            buttonFirstAnswer = new Button { children = { new TextMeshProUGUI() } },
+            buttonSecondAnswer = new Button { children = { new TextMeshProUGUI() } },
+            buttonThirdAnswer = new Button { children = { new TextMeshProUGUI() } }
+        };
+        typeof(QuizzManager).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quizzManager, null);
+        return quizzManager;
+    }
+
+    public static void Main()
+    {
+        QuizzManager quizzManager = LoadQuizScene();
+        Button[] buttons = { quizzManager.buttonFirstAnswer, quizzManager.buttonSecondAnswer, quizzManager.buttonThirdAnswer };
+        while (SceneManager.lastLoadedScene == null)
+        {
+            Console.WriteLine(quizzManager.questionText.text);
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                Console.WriteLine((i + 1) + ") " + buttons[i].GetComponentInChildren<TextMeshProUGUI>().text);
+            }
+            string line = Console.ReadLine();
+            if (line == null)
+            {
+                return;
+            }
+            if (int.TryParse(line, out int choice) && choice is >= 1 and <= 3)
+            {
+                buttons[choice - 1].onClick.Invoke();
+            }
+        }
+        Console.WriteLine("Loading scene: " + SceneManager.lastLoadedScene);
+    }
+}
