@@ -1,4 +1,4 @@
-// Stand-in for the Unity player: loads the quiz scene and clicks the typed answer.
+// Stand-in for the Unity player.
 using System;
 using System.Reflection;
 using TMPro;
@@ -12,9 +12,9 @@ public static class Player
         QuizzManager quizzManager = new QuizzManager
         {
             questionText = new TextMeshProUGUI(),
-            buttonFirstAnswer = new Button { children = { new TextMeshProUGUI() } },
-            buttonSecondAnswer = new Button { children = { new TextMeshProUGUI() } },
-            buttonThirdAnswer = new Button { children = { new TextMeshProUGUI() } }
+            buttonFirstAnswer = new Button { child = new TextMeshProUGUI() },
+            buttonSecondAnswer = new Button { child = new TextMeshProUGUI() },
+            buttonThirdAnswer = new Button { child = new TextMeshProUGUI() }
         };
         typeof(QuizzManager).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quizzManager, null);
         return quizzManager;
@@ -36,9 +36,9 @@ public static class Player
             {
                 return;
             }
-            if (int.TryParse(line, out int choice) && choice is >= 1 and <= 3)
+            if (line is "1" or "2" or "3")
             {
-                buttons[choice - 1].onClick.Invoke();
+                buttons[int.Parse(line) - 1].onClick.Invoke();
             }
         }
         Console.WriteLine("Loading scene: " + SceneManager.lastLoadedScene);

@@ -1,18 +1,16 @@
-// Stand-in for Unity: the engine, UI and TextMeshPro members the quiz calls.
+// Stand-in for Unity.
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Text.Json;
 
 namespace UnityEngine
 {
     public class Component
     {
-        public List<Component> children = new List<Component>();
+        public Component child;
 
         public T GetComponentInChildren<T>() where T : Component
         {
-            return this as T ?? children.Select(child => child.GetComponentInChildren<T>()).FirstOrDefault(found => found != null);
+            return child as T;
         }
     }
 

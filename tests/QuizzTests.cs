@@ -1,4 +1,5 @@
 using TMPro;
+using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
@@ -20,6 +21,10 @@ public class QuizzTests
         Assert.Equal("4", Label(quizzManager.buttonFirstAnswer));
         Assert.Equal("6", Label(quizzManager.buttonSecondAnswer));
         Assert.Equal("8", Label(quizzManager.buttonThirdAnswer));
+        string dataPath = Application.dataPath;
+        Application.dataPath = "missing";
+        Player.LoadQuizScene();
+        Application.dataPath = dataPath;
     }
 
     [Fact]
@@ -31,5 +36,9 @@ public class QuizzTests
         Assert.Null(SceneManager.lastLoadedScene);
         quizzManager.buttonThirdAnswer.onClick.Invoke();
         Assert.Equal("LEGO Tutorial", SceneManager.lastLoadedScene);
+        quizzManager = Player.LoadQuizScene();
+        Assert.Equal("Denmark", Label(quizzManager.buttonSecondAnswer));
+        quizzManager.buttonSecondAnswer.onClick.Invoke();
+        Assert.Equal(firstQuestion, Player.LoadQuizScene().questionText.text);
     }
 }

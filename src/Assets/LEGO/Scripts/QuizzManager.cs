@@ -28,11 +28,15 @@ public class QuizzManager : MonoBehaviour
     public string mainGameSceneName = "LEGO Tutorial";
 
     private QuizData quizData;
-    private int currentQuestionIndex = 0;
+    private static int currentQuestionIndex = 0;
 
     private void Start()
     {
         LoadQuizData();
+        if (quizData == null)
+        {
+            return;
+        }
         SetQuestionData(currentQuestionIndex);
 
         buttonFirstAnswer.onClick.AddListener(() => CheckAnswer(buttonFirstAnswer.GetComponentInChildren<TextMeshProUGUI>().text));
@@ -85,7 +89,7 @@ public class QuizzManager : MonoBehaviour
             }
             else
             {
-                currentQuestionIndex++;
+                currentQuestionIndex = (currentQuestionIndex + 1) % quizData.quiz.Count;
                 SceneManager.LoadScene(mainGameSceneName);
             }
         }
